@@ -13,11 +13,11 @@ namespace MatrixTest
             // shade the previous one ended on. G moves 161 to 206, then down to 143, then up to
             // 215, staying inside the 0–255 range Color.FromArgb accepts.
             int R = 19, G = 161, B = 57;
-            string Test1 = "Wake up, Neo...";
-            for (int i = 0; i < Test1.Length; i++)
+            string Line1 = "Wake up, Neo...";
+            for (int i = 0; i < Line1.Length; i++)
             {
-                Console.Write(Test1[i], Color.FromArgb(R, G, B));
-                if (Test1[i] == ',')
+                Console.Write(Line1[i], Color.FromArgb(R, G, B));
+                if (Line1[i] == ',')
                 {
                     // A comma pauses four times as long as other characters.
                     Thread.Sleep(360);
@@ -31,19 +31,19 @@ namespace MatrixTest
             // Leaves the finished line on screen before it is cleared.
             Thread.Sleep(3000);
             Console.Clear();
-            string Test2 = "The Matrix has you...";
-            for (int i = 0; i < Test2.Length; i++)
+            string Line2 = "The Matrix has you...";
+            for (int i = 0; i < Line2.Length; i++)
             {
-                Console.Write(Test2[i], Color.FromArgb(R, G, B));
+                Console.Write(Line2[i], Color.FromArgb(R, G, B));
                 Thread.Sleep(90);
                 G = G - 3;
             }
             Thread.Sleep(3000);
             Console.Clear();
-            string Test3 = "Follow the white rabbit.";
-            for (int i = 0; i < Test3.Length; i++)
+            string Line3 = "Follow the white rabbit.";
+            for (int i = 0; i < Line3.Length; i++)
             {
-                Console.Write(Test3[i], Color.FromArgb(R, G, B));
+                Console.Write(Line3[i], Color.FromArgb(R, G, B));
                 Thread.Sleep(90);
                 G = G + 3;
             }
